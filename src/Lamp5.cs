@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class Lamp5 : MonoBehaviour
+{
+    private Light light;
+    private bool flag;
+    
+    // Start is called before the first frame update
+    void Start()
+    {
+        light = GetComponent<Light>();
+        flag = true;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Toggles on the F key's press frame only; the flag starts true, so the first press turns
+        // it off.
+        if (Input.GetKeyDown(KeyCode.F))
+        {
+            flag = !flag;
+            light.enabled = flag;
+        }
+    }
+}
