@@ -70,9 +70,11 @@ public static class Example
                 HandEvent(scene, line);
             else
                 RunFrame(scene, false, line == "" ? new KeyCode[0] : new[] { Enum.Parse<KeyCode>(line) });
-            foreach (GameObject o in scene.Where(o => o.GetComponent<Light>() != null))
+            foreach (GameObject o in scene)
             {
                 Light l = o.GetComponent<Light>();
+                if (l == null)
+                    continue;
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture,
                     "{0} {1}, halo {2}, colour ({3}, {4}, {5}), intensity {6}, range {7}, shadow strength {8}, bias {9}, near plane {10}",
                     o.name, l.enabled ? "on" : "off", o.GetComponent<Halo>().enabled ? "on" : "off",
