@@ -3,13 +3,13 @@ using UnityEngine;
 public class Lamp2 : MonoBehaviour
 {
     private Light light;
-    private bool flag;
+    private bool isOn;
     
     // Start is called before the first frame update
     void Start()
     {
         light = GetComponent<Light>();
-        flag = true;
+        isOn = true;
     }
 
     // Update is called once per frame
@@ -28,7 +28,7 @@ public class Lamp2 : MonoBehaviour
     /// </summary>
     public void ChangeLight()
     {
-        flag = !flag;
-        light.enabled = flag;
+        isOn = !isOn;
+        light.enabled = isOn;
     }
 }

@@ -3,13 +3,13 @@ using UnityEngine;
 public class Lamp3 : MonoBehaviour
 {
     private Light light;
-    private bool flag;
+    private bool isOn;
     
     // Start is called before the first frame update
     void Start()
     {
         light = GetComponent<Light>();
-        flag = true;
+        isOn = true;
     }
 
     // Update is called once per frame
@@ -19,8 +19,8 @@ public class Lamp3 : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.F))
         {
             // The flag starts true in Start, so the first press switches this light off.
-            flag = !flag;
-            light.enabled = flag;
+            isOn = !isOn;
+            light.enabled = isOn;
         }
     }
 }

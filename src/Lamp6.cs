@@ -3,13 +3,13 @@ using UnityEngine;
 public class Lamp6 : MonoBehaviour
 {
     private Light light;
-    private bool flag;
+    private bool isOn;
     
     // Start is called before the first frame update
     void Start()
     {
         light = GetComponent<Light>();
-        flag = true;
+        isOn = true;
     }
 
     // Update is called once per frame
@@ -19,8 +19,8 @@ public class Lamp6 : MonoBehaviour
         // it off.
         if (Input.GetKeyDown(KeyCode.F))
         {
-            flag = !flag;
-            light.enabled = flag;
+            isOn = !isOn;
+            light.enabled = isOn;
         }
     }
 }
